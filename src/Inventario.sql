@@ -1,0 +1,1 @@
+CREATE TABLE Inventario (IdArticulo INTEGER PRIMARY KEY, Descripcion TEXT, Precio REAL, Cantidad INTEGER);
